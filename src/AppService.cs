@@ -22,5 +22,26 @@ namespace SMEVService
         /// never replaced, so each instance serves one start and stop.
         /// </summary>
         private readonly CancellationTokenSource _stoppingCts = new CancellationTokenSource();
+
+        public AppService(ILogger<AppService> logger, IOptionsMonitor<Configuration> smevConfig)
+        {
+            _logger = logger;
+            _smevConfig = smevConfig;
+        }
+
+        public Task StartAsync(CancellationToken cancellationToken)
+        {
+            starter = new Starter();
+            _executingTask = starter.RunAsync(_smevConfig.CurrentValue, _logger, _stoppingCts.Token);
+            return Task.CompletedTask;
+        }
+
+        public Task StopAsync(CancellationToken cancellationToken)
+        {
+            _stoppingCts.Cancel();
+            return _executingTask;
+        }
+
+        public void Dispose() => _stoppingCts.Cancel();
     }
 }

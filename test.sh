@@ -1,6 +1,6 @@
 set -e
 dotnet build
-timeout --preserve-status 15 dotnet run --no-build -- --Smev:Url=x >obj/log
+timeout -k 9 --preserve-status 15 dotnet run --no-build -- --Smev:Url=x >obj/log
 grep "Started at x" obj/log
 grep Stopped obj/log
 echo 1 passed, 0 failed

@@ -11,7 +11,7 @@ namespace Smev.Server
         public Task RunAsync(Configuration config, ILogger logger, CancellationToken token)
         {
             logger.LogInformation("Started at {Url}", config.Url);
-            return Task.Delay(-1, token).ContinueWith(t => logger.LogInformation("Stopped"));
+            return Task.Delay(Timeout.Infinite, token).ContinueWith(t => logger.LogInformation("Stopped"));
         }
     }
 }
